@@ -11,6 +11,8 @@ internal sealed class _SmallBasicProgram
   
   static Primitive main_menu_button;
 
+  static void Main() => _Main();
+
   internal static void _Main()
   {
     SmallBasicApplication.BeginProgram();
