@@ -55,7 +55,7 @@ internal sealed class _SmallBasicProgram
 
     GraphicsWindow.BrushColor = "Black";
     GraphicsWindow.FontSize = 20;
-    // BrushColor and FontSize are set first because the button picks up the current pen and font
+    // BrushColor and FontSize are set first because the button picks up the current brush and font
     // when it is created.
     main_menu_button = Controls.AddButton("Main Menu", 680, 10);
   }
